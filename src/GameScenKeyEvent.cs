@@ -10,8 +10,7 @@ public class GameScenKeyEvent : MonoBehaviour
 	// Update is called once per frame
 	private void Update()
 	{
-		// GetKey is true on every frame the key is held, so backLastLevel repeats each frame.
-		if (Input.GetKey(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			LevelController.GetInstance().backLastLevel();
 		}

@@ -126,10 +126,11 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static HashSet<KeyCode> heldKeys = new HashSet<KeyCode>();
+		internal static HashSet<KeyCode> lastKeys = new HashSet<KeyCode>();
 
-		public static bool GetKey(KeyCode key)
+		public static bool GetKeyDown(KeyCode key)
 		{
-			return heldKeys.Contains(key);
+			return heldKeys.Contains(key) && !lastKeys.Contains(key);
 		}
 	}
 
@@ -193,6 +194,7 @@ namespace UnityEngine
 					}
 				}
 			}
+			Input.lastKeys = new HashSet<KeyCode>(Input.heldKeys);
 			Time.time += 0.1f;
 		}
 	}

@@ -30,7 +30,11 @@ public class Tests
 	[Fact]
 	public void EscapeGoesBackToTheLastLevel()
 	{
+		Input.heldKeys.Add(KeyCode.Escape);
 		Application.LoadLevel("Game");
+		Application.Frame();
+		Example.PlayGameScene();
+		Assert.Equal("Game", Application.loadedLevelName);
 		Application.Frame();
 		Example.PlayGameScene();
 		Assert.Equal("Loading", Application.loadedLevelName);
